@@ -1406,10 +1406,6 @@ namespace eomntmodpl_
             }
         }
 
-        /// <summary>
-        /// This hook records its failures under PreProcess1 and ILBO0011, not under PreProcess2.
-        /// When a message is traced back to its step, this entry points to the wrong step.
-        /// </summary>
         public bool PreProcess2_After_ExecuteService(ref System.Collections.Generic.Dictionary<string, object> htContextItems)
         {
             try
@@ -1419,7 +1415,7 @@ namespace eomntmodpl_
             }
             catch (Exception ex)
             {
-                FillMessageObject("eomntmodplacadl : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("eomntmodplacadl : PreProcess2()", "ILBO0012", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1433,7 +1429,7 @@ namespace eomntmodpl_
             }
             catch (Exception ex)
             {
-                FillMessageObject("eomntmodplacadl : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("eomntmodplacadl : PreProcess2()", "ILBO0012", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1523,9 +1519,6 @@ namespace eomntmodpl_
             }
         }
 
-        /// <summary>
-        /// This hook records its failures under PreProcess1 and ILBO0011, not under PreProcess3.
-        /// </summary>
         public bool PreProcess3_After_ExecuteService(ref System.Collections.Generic.Dictionary<string, object> htContextItems)
         {
             try
@@ -1535,7 +1528,7 @@ namespace eomntmodpl_
             }
             catch (Exception ex)
             {
-                FillMessageObject("eomntmodplacadl : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("eomntmodplacadl : PreProcess3()", "ILBO0013", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1549,7 +1542,7 @@ namespace eomntmodpl_
             }
             catch (Exception ex)
             {
-                FillMessageObject("eomntmodplacadl : PreProcess1()", "ILBO0011", ex.Message);
+                FillMessageObject("eomntmodplacadl : PreProcess3()", "ILBO0013", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
