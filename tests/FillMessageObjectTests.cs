@@ -8,8 +8,8 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// Job 7 and the quiet path of FillMessageObject. Both set or clear HttpContext.Current, which
-    /// the process shares, so they stand in one class and do not run at once.
+    /// FillMessageObject with a session manager in the HTTP session and with none. Both set or clear
+    /// HttpContext.Current, which the process shares, so they stand in one class and do not run at once.
     /// </summary>
     public class FillMessageObjectTests
     {

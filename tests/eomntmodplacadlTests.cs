@@ -10,7 +10,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// One test a job of ../shared/JOBS.md, driving the hook class as the runtime does. Where a hook
+    /// One test a group of screen steps, driving the hook class as the runtime does. Where a hook
     /// has a Dictionary form and a Hashtable form, both are asserted to give the same result.
     /// </summary>
     public class eomntmodplacadlTests
